@@ -3,14 +3,14 @@ using System.Text.RegularExpressions;
 using System.Diagnostics;
 namespace HelpFunctions {
     public class ShellCommandParser {
-        private static readonly String m_strQuotePtn = @"(?<=\"").*(?=\"")"; // Text between double quotes
+        private static readonly String m_strQuotePtn = @"(?<=\"").*?(?=\"")"; // Text between the first two double quotes
         static public String GetFullPathFromShellCommand( String strShellCommand ) {
             String strFullPath = strShellCommand.Trim();
             Match mt = null;
             String strExePartBefore = null;
             try {
                 // Quoted commands return after the finally block with the trimmed match; the
-                // greedy pattern spans from the first to the last quote.
+                // lazy pattern stops at the quote that closes the path.
                 if( strFullPath[0] == '\"' ) { // "*.*
                     mt = Regex.Match( strFullPath, m_strQuotePtn );
                 } else {
@@ -18,13 +18,16 @@ namespace HelpFunctions {
                     // The second character is read without a length check, so a one-character or
                     // empty command throws and yields String.Empty.
                     if( strFullPath[1] == ':' ) { // C:\*.* or C:\*".*...
-                        iPathEnd = strFullPath.Length - 1;
+                        // The search starts at the first extension followed by a space (e.g. ".exe "),
+                        // so a backslash in the arguments is not taken for the path's last one.
+                        Match mtExt = Regex.Match( strFullPath, @"\.[^\\ ]+ " );
+                        iPathEnd = mtExt.Success ? mtExt.Index : strFullPath.Length - 1;
                         for( ; iPathEnd > 0; iPathEnd-- ) {
                             if( strFullPath[iPathEnd] == '\\' ) {
                                 break;
                             }
                         }
-                        // Splitting at the first space after the last backslash keeps spaces in
+                        // Splitting at the first space after the path's last backslash keeps spaces in
                         // the directory part, e.g. "C:\Tools\run.exe /s" gives "C:\Tools\run.exe".
                         Int32 iDot = strFullPath.IndexOf( ' ', iPathEnd );
                         if( iDot == -1 ) {

@@ -36,6 +36,8 @@ namespace Hint
             // Screen graphics are used only for measuring, not for drawing.
             Graphics graffx = Graphics.FromHwnd(IntPtr.Zero);
             SizeF size = graffx.MeasureString(hintTextString, f);
+            graffx.Dispose();
+            f.Dispose();
 
             double txtWidth = size.Width + BubbleSpaceWidth - BubbleLeftWidth - BubbleRightWidth;
             // Convert.ToInt32 rounds to the nearest integer (ties to even), and the +1 adds a

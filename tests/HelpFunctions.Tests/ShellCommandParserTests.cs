@@ -18,7 +18,9 @@ namespace HelpFunctions.Tests {
         } // FileProductName
         [Theory]
         [InlineData( "  \"C:\\Program Files\\App\\app.exe\" /min  ", @"C:\Program Files\App\app.exe" )]
+        [InlineData( "\"C:\\App\\app.exe\" \"C:\\in.txt\"", @"C:\App\app.exe" )]
         [InlineData( @"C:\Program Files\App\app /min", @"C:\Program Files\App\app.exe" )]
+        [InlineData( @"C:\Tools\run.exe /f C:\tmp\x.txt", @"C:\Tools\run.exe" )]
         [InlineData( "notepad /a", "notepad.exe" )]
         [InlineData( "cmd.exe /c dir", "cmd.exe" )]
         [InlineData( "", "" )]
