@@ -29,11 +29,11 @@ namespace HelpFunctions {
                         }
                         // Splitting at the first space after the path's last backslash keeps spaces in
                         // the directory part, e.g. "C:\Tools\run.exe /s" gives "C:\Tools\run.exe".
-                        Int32 iDot = strFullPath.IndexOf( ' ', iPathEnd );
-                        if( iDot == -1 ) {
-                            iDot = strFullPath.Length;
+                        Int32 iSpace = strFullPath.IndexOf( ' ', iPathEnd );
+                        if( iSpace == -1 ) {
+                            iSpace = strFullPath.Length;
                         }
-                        strExePartBefore = strFullPath.Substring( 0, iDot );
+                        strExePartBefore = strFullPath.Substring( 0, iSpace );
                     } else { // xxx.*
                         iPathEnd = strFullPath.IndexOf( ' ' ); // Space start
                         if( iPathEnd == -1 ) {
@@ -85,15 +85,15 @@ namespace HelpFunctions {
             return strFileName;
         } // GetFileNameFromFullPath
         static public String GetFileProductName( String filePath ) {
-            String fileVersion = null;
+            String productName = null;
             try {
                 // A missing or unreadable file makes this throw, so the caller gets null.
                 FileVersionInfo fileVersionInfo =  FileVersionInfo.GetVersionInfo( filePath );
-                fileVersion = fileVersionInfo.ProductName;
+                productName = fileVersionInfo.ProductName;
             } catch( Exception ) {
                 ; // No action, skip if not find
             } // try-catch-finally
-            return fileVersion;
+            return productName;
         } // GetFileProductName
     }
 }
