@@ -28,7 +28,7 @@ namespace Hint
 
         static Image BubbleLeft;
         static Image BubbleRight;
-        static Image BubbleRepeatL;
+        static Image BubbleRepeat;
 
         public static void AddHint(object sender, string hintTextString, ref double totalWidth)
         {
@@ -59,21 +59,21 @@ namespace Hint
 
             //repeat bubble
             str = ImagePath + hintRepeatPath;
-            BubbleRepeatL = new Image();
-            BubbleRepeatL.Width = BubbleRepeatWidth * countRepeat;
-            BubbleRepeatL.Height = BubbleLeftHeight;
-            BubbleRepeatL.Source = new BitmapImage(new Uri(str, UriKind.Relative));
+            BubbleRepeat = new Image();
+            BubbleRepeat.Width = BubbleRepeatWidth * countRepeat;
+            BubbleRepeat.Height = BubbleLeftHeight;
+            BubbleRepeat.Source = new BitmapImage(new Uri(str, UriKind.Relative));
             // One repeat image is stretched over the whole strip rather than tiled countRepeat
             // times.
-            BubbleRepeatL.Stretch = Stretch.Fill;
-            canvas.Children.Add(BubbleRepeatL);
+            BubbleRepeat.Stretch = Stretch.Fill;
+            canvas.Children.Add(BubbleRepeat);
 
             //right bubble
             str = ImagePath + hintRightPath;
             BubbleRight = new Image();
             BubbleRight.Width = BubbleRightWidth;
             BubbleRight.Height = BubbleLeftHeight;
-            BubbleRight.Source = new BitmapImage(new Uri(ImagePath + hintRightPath, UriKind.Relative));
+            BubbleRight.Source = new BitmapImage(new Uri(str, UriKind.Relative));
             canvas.Children.Add(BubbleRight);
 
             //text
@@ -97,8 +97,8 @@ namespace Hint
             Canvas.SetLeft(BubbleLeft, 0);
             Canvas.SetTop(BubbleLeft, 0);
 
-            Canvas.SetLeft(BubbleRepeatL, BubbleLeftWidth);
-            Canvas.SetTop(BubbleRepeatL, 0);
+            Canvas.SetLeft(BubbleRepeat, BubbleLeftWidth);
+            Canvas.SetTop(BubbleRepeat, 0);
 
             // The right piece must start where the stretched strip ends, or a gap or overlap
             // shows.
@@ -122,7 +122,7 @@ namespace Hint
             return false;
         }
         
-        public static double GetTextBlockLegth(TextBlock textBlock)
+        public static double GetTextBlockLength(TextBlock textBlock)
         {
             Typeface typeface = new Typeface(textBlock.FontFamily, textBlock.FontStyle, textBlock.FontWeight, textBlock.FontStretch);
             FormattedText formattedText = new FormattedText(textBlock.Text, System.Threading.Thread.CurrentThread.CurrentCulture, textBlock.FlowDirection, typeface, textBlock.FontSize, textBlock.Foreground);
